@@ -17,8 +17,7 @@ namespace Assets.GameScripts.MainLoader
 
 		void Start()
 		{
-			rgkuiDemoLoader.StartLoadLevel();
-			registered = true;
+			InstallizeRegister();
 		}
 
 		public void InstallizeRegister()
