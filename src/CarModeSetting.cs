@@ -35,6 +35,7 @@ public class CarModeSetting : MonoBehaviour
 
     public void ToggleMode()
     {
+        carMode = carMode == CarMode.Limbo ? CarMode.ECU : CarMode.Limbo;
         SelectedMode(carMode);
     }
 
